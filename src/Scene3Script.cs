@@ -25,7 +25,7 @@ public class Scene3Script : MonoBehaviour {
     // Use this for initialization
     void Start()
     {
-        TeldetixAli.ShowAddBanner(TeldetixAli.TeldetixAdPostion.BOTTOM_LEFT);
+        DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BOTTOM_LEFT);
         all_falses();
     }
     /// <summary>
@@ -275,7 +275,7 @@ public class Scene3Script : MonoBehaviour {
     IEnumerator Scenewait()
     {
         yield return new WaitForSeconds(2f);
-        TeldetixAli.ShowInterstitial(); 
+        DorbeVan.ShowInterstitial(); 
     SceneManager.LoadScene("Scene4");
     }
     public void drybutton_New()

@@ -1,5 +1,4 @@
 using DorbeVanNamespace;
-using IU;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,0 +1,33 @@
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// The engine's state is static, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// What a scene does in Unity: opens, places named objects with their components, wires buttons.
+public static class Scenes
+{
+    public static void Open(string name) => SceneManager.LoadScene(name);
+
+    public static GameObject Make(string name, params Type[] components)
+    {
+        var made = new GameObject(name);
+        foreach (var component in components) made.AddComponent(component);
+        return made;
+    }
+
+    // A sprite that a tap reaches, whose tk2dButton sends its message to the target.
+    public static GameObject Button(string name, GameObject target, string message)
+    {
+        var button = Make(name, typeof(SpriteRenderer), typeof(BoxCollider), typeof(tk2dButton));
+        button.GetComponent<tk2dButton>().targetObject = target;
+        button.GetComponent<tk2dButton>().messageName = message;
+        return button;
+    }
+
+    public static bool Shown(string name) => GameObject.Find(name).GetComponent<SpriteRenderer>().enabled;
+
+    public static string Loaded => SceneManager.GetActiveScene().name;
+}
