@@ -10,9 +10,7 @@ public class MenuTests
     public void MainMenuPlaysThenLoadsMenuAfterTwoSecondsAndOpensTheStore()
     {
         Open("MainMenuScene");
-        foreach (var name in new[] { "part_thrd", "part_thrd (1)", "hit", "Spiral_02.1.2 Fairydust" })
-            Make(name, typeof(ParticleSystem));
-        Make("click - button", typeof(AudioSource));
+        Effects("part_thrd", "part_thrd (1)", "hit", "Spiral_02.1.2 Fairydust");
         var menu = Make("MainMenu", typeof(MainMenuScript));
         var play = Button("Play", menu, "SceneLoad");
         var rate = Button("rate us", menu, "rate_us");
@@ -41,12 +39,6 @@ public class MenuTests
 
 public class SelectionTests
 {
-    static void Effects(params string[] particles)
-    {
-        foreach (var name in particles) Make(name, typeof(ParticleSystem));
-        Make("click - button", typeof(AudioSource));
-    }
-
     [Fact]
     public void BallRowShowsOneMoreBallATapUpToThreeAndBackStopsAtOne()
     {

@@ -18,13 +18,25 @@ public static class Scenes
         return made;
     }
 
+    // A scene's usual object: a sprite with its animator and collider.
+    public static GameObject Sprite(string name) => Make(name, typeof(SpriteRenderer), typeof(Animator), typeof(BoxCollider));
+
     // A sprite that a tap reaches, whose tk2dButton sends its message to the target.
     public static GameObject Button(string name, GameObject target, string message)
     {
-        var button = Make(name, typeof(SpriteRenderer), typeof(BoxCollider), typeof(tk2dButton));
+        var button = Sprite(name);
+        button.AddComponent<tk2dButton>();
         button.GetComponent<tk2dButton>().targetObject = target;
         button.GetComponent<tk2dButton>().messageName = message;
         return button;
+    }
+
+    // Objects that a script only finds by name: particles, the click sound and hints.
+    public static void Effects(params string[] particles)
+    {
+        foreach (var name in particles) Make(name, typeof(ParticleSystem));
+        Make("click - button", typeof(AudioSource));
+        Make("Indicator", typeof(SpriteRenderer), typeof(Animator));
     }
 
     public static bool Shown(string name) => GameObject.Find(name).GetComponent<SpriteRenderer>().enabled;
