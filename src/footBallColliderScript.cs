@@ -10,15 +10,19 @@ public class footBallColliderScript : MonoBehaviour {
 	/// </summary>
 	public GameObject Filing2;
 	void gestureOn(){
+		GameObject.Find ("Indicator").GetComponent<SpriteRenderer>().enabled=true;
+		GameObject.Find ("Indicator").GetComponent<Animator>().enabled=true;
 	}
 	void  gestureOff(){
-
+		GameObject.Find ("Indicator").GetComponent<SpriteRenderer>().enabled=false;
+		GameObject.Find ("Indicator").GetComponent<Animator>().enabled=false;
 	}
 	void gesture1On(){
 
 	}
 	void gesture1Off(){
-
+		GameObject.Find ("Indicator (1)").GetComponent<SpriteRenderer>().enabled=false;
+		GameObject.Find ("Indicator (1)").GetComponent<Animator>().enabled=false;
 	}
 
 	void OnTriggerEnter(Collider other){

@@ -36,8 +36,10 @@ public static class Scenes
     {
         foreach (var name in particles) Make(name, typeof(ParticleSystem));
         Make("click - button", typeof(AudioSource));
-        Make("Indicator", typeof(SpriteRenderer), typeof(Animator));
+        foreach (var hint in new[] { "Indicator", "Indicator (1)", "Indicator (2)" }) Make(hint, typeof(SpriteRenderer), typeof(Animator));
     }
+
+    public static bool Animated(string name) => GameObject.Find(name).GetComponent<Animator>().enabled;
 
     public static bool Shown(string name) => GameObject.Find(name).GetComponent<SpriteRenderer>().enabled;
 
