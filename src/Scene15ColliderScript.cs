@@ -13,6 +13,8 @@ public class Scene15ColliderScript : MonoBehaviour
 
     void gestureOn()
     {
+        GameObject.Find("Indicator").GetComponent<SpriteRenderer>().enabled = true;
+        GameObject.Find("Indicator").GetComponent<Animator>().enabled = true;
     }
     void gestureOff()
     {

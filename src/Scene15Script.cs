@@ -40,19 +40,29 @@ public class Scene15Script : MonoBehaviour
 
     void gestureOn()
     {
+        GameObject.Find("Indicator").GetComponent<SpriteRenderer>().enabled = true;
+        GameObject.Find("Indicator").GetComponent<Animator>().enabled = true;
     }
     void gestureOff()
     {
+        GameObject.Find("Indicator").GetComponent<SpriteRenderer>().enabled = false;
+        GameObject.Find("Indicator").GetComponent<Animator>().enabled = false;
     }
 
     void gesture1On()
     {
+        GameObject.Find("Indicator (1)").GetComponent<SpriteRenderer>().enabled = true;
+        GameObject.Find("Indicator (1)").GetComponent<Animator>().enabled = true;
     }
     void gesture1Off()
     {
+        GameObject.Find("Indicator (1)").GetComponent<SpriteRenderer>().enabled = false;
+        GameObject.Find("Indicator (1)").GetComponent<Animator>().enabled = false;
     }
     void gesture2On()
     {
+        GameObject.Find("Indicator (2)").GetComponent<SpriteRenderer>().enabled = true;
+        GameObject.Find("Indicator (2)").GetComponent<Animator>().enabled = true;
     }
     void gesture2Off()
     {

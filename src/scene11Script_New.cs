@@ -101,7 +101,7 @@ public class scene11Script_New : MonoBehaviour
     public void powerOff()
     {
         // Disabled at once to block repeat taps. Press 1 moves Lines to local x 6.27 and press 2
-        // to 14.53, each over 2 s, matching the 2 s before the hint returns.
+        // to 14.53, each over 2 s, matching the 2 s before the on button and the hint return.
         OffBtn.GetComponent<tk2dButton>().enabled = false;
         GameObject.Find("click - button").GetComponent<AudioSource>().Play();
         GameObject.Find("hit 1 (1)").GetComponent<ParticleSystem>().Play();
@@ -131,6 +131,7 @@ public class scene11Script_New : MonoBehaviour
     IEnumerator waiting()
     {
         yield return new WaitForSeconds(2);
+        OnBtn.GetComponent<tk2dButton>().enabled = true;
         gestureOn();
     }
     void AnimationStart1()
@@ -150,7 +151,7 @@ public class scene11Script_New : MonoBehaviour
     }
     /// <summary>
     /// After the first machine's 4 s run, it and its button are hidden and the second machine and
-    /// its button are shown. The off button's collider is turned back on for the second round.
+    /// its button are shown. The off button is turned back on for the second round.
     /// </summary>
     IEnumerator stickerwait()
     {
@@ -161,7 +162,7 @@ public class scene11Script_New : MonoBehaviour
         GameObject.Find("Sticker-Machine (1)").GetComponent<SpriteRenderer>().enabled = true;
         GameObject.Find("On-button1").GetComponent<SpriteRenderer>().enabled = true;
 
-        OffBtn.GetComponent<BoxCollider>().enabled = true;
+        OffBtn.GetComponent<tk2dButton>().enabled = true;
 
 
     }
