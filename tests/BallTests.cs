@@ -100,12 +100,8 @@ public class CuttingTests
         UnityHost.Drag(cutter, ladder);
         Assert.False(Array.Exists(cutters, c => c.activeSelf));
 
-        int interstitials = DorbeVan.interstitials;
-        UnityHost.Tap(next);
+        NextLoads(next, 2.1f, "Scene5");
         Assert.False(next.GetComponent<tk2dButton>().enabled);
-        UnityHost.Step(2.1f);
-        Assert.Equal(interstitials + 1, DorbeVan.interstitials);
-        Assert.Equal("Scene5", Loaded);
     }
 }
 
@@ -183,10 +179,6 @@ public class StitchingTests
         Assert.False(needle.GetComponent<Animator>().enabled);
         Assert.Equal(new Vector3(3.69f, 0.55f, 0), next.transform.localPosition);
 
-        int interstitials = DorbeVan.interstitials;
-        UnityHost.Tap(next);
-        UnityHost.Step(2.1f);
-        Assert.Equal(interstitials + 1, DorbeVan.interstitials);
-        Assert.Equal("Scene3", Loaded);
+        NextLoads(next, 2.1f, "Scene3");
     }
 }

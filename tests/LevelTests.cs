@@ -96,11 +96,7 @@ public class LadderTests
         UnityHost.Step(2.1f);
         Assert.Equal(new Vector3(4f, 0f, 0), script.nextLevelButton.transform.localPosition);
 
-        int interstitials = DorbeVan.interstitials;
-        UnityHost.Tap(script.nextLevelButton);
-        UnityHost.Step(3.1f);
-        Assert.Equal(interstitials + 1, DorbeVan.interstitials);
-        Assert.Equal("Scene7", Loaded);
+        NextLoads(script.nextLevelButton, 3.1f, "Scene7");
     }
 }
 
@@ -157,11 +153,7 @@ public class DryCleaningTests
         Assert.Equal(new Vector3(0.28f, -0.91f, 0f), GameObject.Find("Ladder1 (1)").transform.localPosition);
         Assert.Equal(new Vector3(3.95f, 0.43f, 0f), script.nextButton.transform.localPosition);
 
-        int interstitials = DorbeVan.interstitials;
-        UnityHost.Tap(script.nextButton);
-        UnityHost.Step(2.1f);
-        Assert.Equal(interstitials + 1, DorbeVan.interstitials);
-        Assert.Equal("Scene4", Loaded);
+        NextLoads(script.nextButton, 2.1f, "Scene4");
     }
 }
 
@@ -206,10 +198,6 @@ public class SprayTests
         UnityHost.Step(4.6f);
         Assert.Equal(new Vector3(3.6f, -2.5f, 0f), script.btn2.transform.localPosition);
 
-        int interstitials = DorbeVan.interstitials;
-        UnityHost.Tap(script.btn2);
-        UnityHost.Step(2.1f);
-        Assert.Equal(interstitials + 1, DorbeVan.interstitials);
-        Assert.Equal("Scene6", Loaded);
+        NextLoads(script.btn2, 2.1f, "Scene6");
     }
 }

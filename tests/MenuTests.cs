@@ -103,11 +103,7 @@ public class SelectionTests
         UnityHost.Tap(Button("Ball 5", manager.gameObject, "Selection5"));
         Assert.Equal(new[] { false, false, false, false, true, false }, System.Array.ConvertAll(manager.selectionAllFootBall, b => b.GetComponent<SpriteRenderer>().enabled));
 
-        int interstitials = DorbeVan.interstitials;
-        UnityHost.Tap(Button("Go", manager.gameObject, "jumpToScene1"));
-        UnityHost.Step(3.1f);
-        Assert.Equal(interstitials + 1, DorbeVan.interstitials);
-        Assert.Equal("Scene1", Loaded);
+        NextLoads(Button("Go", manager.gameObject, "jumpToScene1"), 3.1f, "Scene1");
     }
 }
 

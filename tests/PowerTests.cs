@@ -12,11 +12,7 @@ public class RobotTests
         Effects("hit 1", "hit", "part_thrd", "part_thrd (1)", "hit 11", "Spiral_02.1.2 Fairydust");
         var scene = Make("Scene", typeof(Scene7Script));
         var script = scene.GetComponent<Scene7Script>();
-        script.OnBtn = Button("Power-On-Button", scene, "powerOn");
-        script.OffBtn = Button("Power-OFF-Button", scene, "powerOff");
-        script.Lines = Sprite("Lines");
-        script.balls = new[] { Sprite("ball") };
-        script.nextButton = Button("Next-Button-", scene, "NextScene");
+        PowerButtons(script, scene);
         script.toti1 = Sprite("toti1");
         script.toti2 = Sprite("toti2");
         script.robo1 = Sprite("robo1");
@@ -49,11 +45,7 @@ public class RobotTests
         Assert.True(Shown("toti2"));
         Assert.Equal(new Vector3(3.91f, 0f, 0), script.nextButton.transform.localPosition);
 
-        int interstitials = DorbeVan.interstitials;
-        UnityHost.Tap(script.nextButton);
-        UnityHost.Step(2.1f);
-        Assert.Equal(interstitials + 1, DorbeVan.interstitials);
-        Assert.Equal("Scene8", Loaded);
+        NextLoads(script.nextButton, 2.1f, "Scene8");
     }
 
     [Fact]
@@ -63,11 +55,7 @@ public class RobotTests
         Effects("hit 1", "hit 1 (1)", "hit 1 (2)", "hit 1 (3)", "hit 1 (4)", "Spiral_02.1.2 Fairydust 1");
         var scene = Make("Scene", typeof(scene9Script));
         var script = scene.GetComponent<scene9Script>();
-        script.OnBtn = Button("Power-On-Button", scene, "powerOn");
-        script.OffBtn = Button("Power-OFF-Button", scene, "powerOff");
-        script.Lines = Sprite("Lines");
-        script.balls = new[] { Sprite("ball") };
-        script.nextButton = Button("Next-Button-", scene, "NextScene");
+        PowerButtons(script, scene);
         script.ball1 = Sprite("ball1");
         script.robo1 = Sprite("robo1");
         script.robo2 = Sprite("robo2");
@@ -97,11 +85,7 @@ public class RobotTests
         UnityHost.Step(4.3f);
         Assert.Equal(new Vector3(4f, 0, 0), script.nextButton.transform.localPosition);
 
-        int interstitials = DorbeVan.interstitials;
-        UnityHost.Tap(script.nextButton);
-        UnityHost.Step(2.1f);
-        Assert.Equal(interstitials, DorbeVan.interstitials);
-        Assert.Equal("Scene15", Loaded);
+        NextLoads(script.nextButton, 2.1f, "Scene15", 0);
     }
 
     [Fact]
@@ -112,11 +96,7 @@ public class RobotTests
         var scene = Make("Scene", typeof(scene9Script));
         var script = scene.GetComponent<scene9Script>();
         (script.balls, script.robo1, script.robo2) = (new GameObject[0], Sprite("robo1"), Sprite("robo2"));
-        int interstitials = DorbeVan.interstitials;
-        UnityHost.Tap(Button("Next-Button- (1)", scene, "NextScene1"));
-        UnityHost.Step(2.1f);
-        Assert.Equal(interstitials + 1, DorbeVan.interstitials);
-        Assert.Equal("Scene11", Loaded);
+        NextLoads(Button("Next-Button- (1)", scene, "NextScene1"), 2.1f, "Scene11");
     }
 }
 
@@ -133,11 +113,7 @@ public class MeterTests
         var meter = Sprite(meterName);
         meter.GetComponent<BoxCollider>().enabled = false;
         dynamic script = meter.AddComponent(type);
-        script.OnBtn = Button("Power-On-Button", meter, "powerOn");
-        script.OffBtn = Button("Power-OFF-Button", meter, "powerOff");
-        script.Lines = Sprite("Lines");
-        script.balls = new[] { Sprite("ball") };
-        script.nextButton = Button("Next-Button-", meter, "NextScene");
+        PowerButtons(script, meter);
         GameObject BigBall1 = script.BigBall1 = Sprite("BigBall1"), BigBall2 = script.BigBall2 = Sprite("BigBall2");
         script.filling1 = Sprite("filling1");
         script.filling2 = Sprite("filling2");
@@ -164,11 +140,7 @@ public class MeterTests
         UnityHost.Step(3f);
         Assert.Equal(new Vector3(3.53f, -2.53f, 0), ((GameObject)script.nextButton).transform.localPosition);
 
-        int interstitials = DorbeVan.interstitials;
-        UnityHost.Tap(script.nextButton);
-        UnityHost.Step(2.1f);
-        Assert.Equal(interstitials + 1, DorbeVan.interstitials);
-        Assert.Equal(nextScene, Loaded);
+        NextLoads(script.nextButton, 2.1f, nextScene);
     }
 
     [Fact]

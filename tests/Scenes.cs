@@ -39,6 +39,26 @@ public static class Scenes
         foreach (var hint in new[] { "Indicator", "Indicator (1)", "Indicator (2)" }) Make(hint, typeof(SpriteRenderer), typeof(Animator));
     }
 
+    // The power scenes' common fields: the on and off buttons, the lines, a ball and the next button.
+    public static void PowerButtons(dynamic script, GameObject scene)
+    {
+        script.OnBtn = Button("Power-On-Button", scene, "powerOn");
+        script.OffBtn = Button("Power-OFF-Button", scene, "powerOff");
+        script.Lines = Sprite("Lines");
+        script.balls = new[] { Sprite("ball") };
+        script.nextButton = Button("Next-Button-", scene, "NextScene");
+    }
+
+    // A tap on the next button: after the wait, the interstitials asked for and the scene loaded.
+    public static void NextLoads(GameObject next, float seconds, string scene, int interstitials = 1)
+    {
+        int before = DorbeVan.interstitials;
+        UnityHost.Tap(next);
+        UnityHost.Step(seconds);
+        Assert.Equal(before + interstitials, DorbeVan.interstitials);
+        Assert.Equal(scene, Loaded);
+    }
+
     public static bool Animated(string name) => GameObject.Find(name).GetComponent<Animator>().enabled;
 
     public static bool Shown(string name) => GameObject.Find(name).GetComponent<SpriteRenderer>().enabled;

@@ -15,11 +15,8 @@ public class MachineTests
         Effects("hit 1", "hit 1 (1)", "hit 1 (2)", "Gud (1)", "part_thrd", "Spiral_02.1.2 Fairydust 1");
         var scene = Make("Scene", type);
         dynamic script = scene.GetComponent<MonoBehaviour>();
-        GameObject on = script.OnBtn = Button("Power-On-Button", scene, "powerOn");
-        GameObject off = script.OffBtn = Button("Power-OFF-Button", scene, "powerOff");
-        script.Lines = Sprite("Lines");
-        script.balls = new[] { Sprite("ball") };
-        GameObject next = script.nextButton = Button("Next-Button-", scene, "NextScene");
+        PowerButtons(script, scene);
+        GameObject on = script.OnBtn, off = script.OffBtn, next = script.nextButton;
         GameObject machine1 = Sprite(machine), machine2 = Sprite(machine + " (1)");
         GameObject button1 = Button("On-button", scene, "AnimationStart1"), button2 = Button("On-button1", scene, "AnimationStart2");
         foreach (var hidden in new[] { machine1, machine2, button1, button2 })
@@ -49,11 +46,7 @@ public class MachineTests
         Assert.Equal(new Vector3(3.91f, 0, 0), next.transform.localPosition);
         if (type == typeof(scene13Script)) Assert.True(Shown("pipe") && Shown("Ball-With-Sticker2") && !Shown("Ball-With-Sticker (2)"));
 
-        int interstitials = DorbeVan.interstitials;
-        UnityHost.Tap(next);
-        UnityHost.Step(2.1f);
-        Assert.Equal(interstitials + interstitial, DorbeVan.interstitials);
-        Assert.Equal(nextScene, Loaded);
+        NextLoads(next, 2.1f, nextScene, interstitial);
     }
 
     [Fact]
@@ -124,11 +117,7 @@ public class StitchRobotTests
             GameObject.Find(hint).GetComponent<SpriteRenderer>().enabled = GameObject.Find(hint).GetComponent<Animator>().enabled = false;
         var scene = Make("Scene", typeof(Scene15Script));
         var script = scene.GetComponent<Scene15Script>();
-        script.OnBtn = Button("Power-On-Button", scene, "powerOn");
-        script.OffBtn = Button("Power-OFF-Button", scene, "powerOff");
-        script.Lines = Sprite("Lines");
-        script.balls = new[] { Sprite("ball") };
-        script.nextButton = Button("Next-Button-", scene, "NextScene");
+        PowerButtons(script, scene);
         script.robo1 = Sprite("robo1");
         script.robo2 = Sprite("robo2");
         script.robo2.SetActive(false);
@@ -176,10 +165,6 @@ public class StitchRobotTests
         UnityHost.Drag(stitch, needle);
         Assert.True(Shown("Stitch (4)"));
 
-        int interstitials = DorbeVan.interstitials;
-        UnityHost.Tap(script.nextButton);
-        UnityHost.Step(2.1f);
-        Assert.Equal(interstitials + 1, DorbeVan.interstitials);
-        Assert.Equal("Scene12", Loaded);
+        NextLoads(script.nextButton, 2.1f, "Scene12");
     }
 }
