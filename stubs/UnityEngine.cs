@@ -122,15 +122,8 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         public string state;
-        public int layer;
-        public float normalizedTime;
 
-        public void Play(string stateName, int layer, float normalizedTime)
-        {
-            state = stateName;
-            this.layer = layer;
-            this.normalizedTime = normalizedTime;
-        }
+        public void Play(string stateName, int layer, float normalizedTime) => state = stateName;
     }
 
     public class AudioSource : Behaviour
@@ -154,7 +147,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float time, deltaTime;
+        public static float deltaTime;
     }
 
     public static class Debug

@@ -32,7 +32,6 @@ namespace UnityEngine
         static void Frame()
         {
             frames++;
-            Time.time = (float)now;
             Time.deltaTime = frameTime;
             foreach (var script in Scripts().Where(s => !s.started))
             {
