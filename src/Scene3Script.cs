@@ -67,8 +67,8 @@ public class Scene3Script : MonoBehaviour {
 
     /// <summary>
     /// Steps the machine through click states 1 to 4, where each call handles one state and
-    /// advances it. States 1 to 3 re-enable the handle; state 4 locks the buttons and slides the
-    /// lines and next button into their final places.
+    /// advances it. States 1 and 3 re-enable the handle after 3 seconds and state 2 at once;
+    /// state 4 locks the buttons and slides the lines and next button into their final places.
     /// </summary>
     void DryCleaning()
     {
@@ -87,7 +87,6 @@ public class Scene3Script : MonoBehaviour {
             StartCoroutine(handleWait());
             partical.GetComponent<ParticleSystem>().Play();
             click = 2;
-            GameObject.Find("Circle-handle").GetComponent<tk2dButton>().enabled = true;
 
             return;
         }
@@ -117,7 +116,6 @@ public class Scene3Script : MonoBehaviour {
             needle4.GetComponent<Animator>().enabled = true;
             partical.GetComponent<ParticleSystem>().Play();
             click = 4;
-            GameObject.Find("Circle-handle").GetComponent<tk2dButton>().enabled = true;
             return;
         }
         if (click == 4)
@@ -141,6 +139,7 @@ public class Scene3Script : MonoBehaviour {
     IEnumerator handleWait()
     {
         yield return new WaitForSeconds(3f);
+        GameObject.Find("Circle-handle").GetComponent<tk2dButton>().enabled = true;
     }
     /// <summary>
     /// counter_2 counts up-lever presses. The first slides Lines to its first stop and the second
@@ -252,13 +251,13 @@ public class Scene3Script : MonoBehaviour {
 
     }
     /// <summary>
-    /// Re-enables the on button's collider after 2 seconds, the same length as the Lines slide
+    /// Re-enables the on button after 2 seconds, the same length as the Lines slide
     /// started just before.
     /// </summary>
     IEnumerator waiting()
     {
         yield return new WaitForSeconds(2f);
-        OnBtn.GetComponent<BoxCollider>().enabled = true;
+        OnBtn.GetComponent<tk2dButton>().enabled = true;
     }
 
     public void NextScene()

@@ -102,18 +102,18 @@ public class LadderTests
 
 public class DryCleaningTests
 {
-    [Fact]
-    public void LeversAndHandleBringTheLinesOnAndTheNextButtonInThenLoadScene4()
+    // Scene3's objects; the on and off buttons send the older path's messages, the handle the given one.
+    static Scene3Script Build(string handleMessage)
     {
         Open("Scene3");
         Effects("Steam", "handlo part", "hit 11", "hit 1", "hittt", "Spiral_02.1.2 Fairydust 1");
         var scene = Make("Scene", typeof(Scene3Script));
         var script = scene.GetComponent<Scene3Script>();
-        script.OnBtn = Sprite("OnBtn");
-        script.OffBtn = Sprite("OffBtn");
+        script.OnBtn = Button("OnBtn", scene, "powerOn");
+        script.OffBtn = Button("OffBtn", scene, "powerOff");
         script.Lines = Sprite("Lines");
         script.fan = Sprite("fan");
-        script.handal = Sprite("handal");
+        script.handal = Button("Circle-handle", scene, handleMessage);
         script.needle1 = Sprite("needle1");
         script.needl2 = Sprite("needl2");
         script.needle3 = Sprite("needle3");
@@ -122,11 +122,18 @@ public class DryCleaningTests
         script.nextButton = Button("Next-Button-", scene, "NextScene");
         script.partical = Make("partical", typeof(ParticleSystem));
         Sprite("Ladder1 (1)");
-        var up = Button("Liver-Up-", scene, "powerOn_new");
-        var down = Button("Liver-Down-", scene, "poweroff_New");
-        var handle = Button("Circle-handle", scene, "drybutton_New");
-        down.GetComponent<tk2dButton>().enabled = handle.GetComponent<tk2dButton>().enabled = false;
+        Button("Liver-Up-", scene, "powerOn_new");
+        Button("Liver-Down-", scene, "poweroff_New");
         UnityHost.Step(0.1f);
+        return script;
+    }
+
+    [Fact]
+    public void LeversAndHandleBringTheLinesOnAndTheNextButtonInThenLoadScene4()
+    {
+        var script = Build("drybutton_New");
+        GameObject up = GameObject.Find("Liver-Up-"), down = GameObject.Find("Liver-Down-"), handle = script.handal;
+        down.GetComponent<tk2dButton>().enabled = handle.GetComponent<tk2dButton>().enabled = false;
         Assert.Equal(DorbeVan.TeldetixAdPostion.BOTTOM_LEFT, DorbeVan.banner);
         Assert.False(script.fan.GetComponent<Animator>().enabled || script.balls[0].GetComponent<Animator>().enabled);
 
@@ -151,6 +158,32 @@ public class DryCleaningTests
             Assert.Equal(new Vector3(stop, -1.26f, 0), script.Lines.transform.localPosition);
         }
         Assert.Equal(new Vector3(0.28f, -0.91f, 0f), GameObject.Find("Ladder1 (1)").transform.localPosition);
+        Assert.Equal(new Vector3(3.95f, 0.43f, 0f), script.nextButton.transform.localPosition);
+
+        NextLoads(script.nextButton, 2.1f, "Scene4");
+    }
+
+    [Fact]
+    public void OlderPathOffOnAndHandleTwiceRunsBothRoundsThenLoadsScene4()
+    {
+        var script = Build("DryCleaning");
+        foreach (var stop in new[] { 6.27f, 14.53f })
+        {
+            UnityHost.Tap(script.OffBtn);
+            Assert.True(script.balls[0].GetComponent<Animator>().enabled);
+            UnityHost.Step(2.1f);
+            Assert.Equal(new Vector3(stop, -1.26f, 0), script.Lines.transform.localPosition);
+            UnityHost.Tap(script.OnBtn);
+            Assert.False(script.balls[0].GetComponent<Animator>().enabled);
+            UnityHost.Tap(script.handal);
+            Assert.True(script.fan.GetComponent<Animator>().enabled && script.partical.GetComponent<ParticleSystem>().isPlaying);
+            UnityHost.Step(3.1f);
+            UnityHost.Tap(script.handal);
+            Assert.False(script.fan.GetComponent<Animator>().enabled || script.partical.GetComponent<ParticleSystem>().isPlaying);
+        }
+        Assert.True(Shown("needle3") && Shown("needle4") && !script.needle1.activeSelf);
+        UnityHost.Step(2.1f);
+        Assert.Equal(new Vector3(20.54f, -1.26f, 0), script.Lines.transform.localPosition);
         Assert.Equal(new Vector3(3.95f, 0.43f, 0f), script.nextButton.transform.localPosition);
 
         NextLoads(script.nextButton, 2.1f, "Scene4");
