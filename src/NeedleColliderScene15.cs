@@ -18,7 +18,7 @@ public class NeedleColliderScene15 : MonoBehaviour
     {
         // Looks the object up again by name, so it finds the first object with that name, not
         // necessarily the one that entered.
-        GameObject.Find("" + other.gameObject.name).GetComponent<SpriteRenderer>().enabled = true;
+        GameObject.Find(other.gameObject.name).GetComponent<SpriteRenderer>().enabled = true;
         Debug.Log("in::" + other.gameObject.name);
     }
 }

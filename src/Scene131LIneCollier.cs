@@ -16,8 +16,8 @@ public class Scene131LIneCollier : MonoBehaviour
         }
         // Disabling the collider stops later triggers from this segment, so each one hides only
         // once.
-        GameObject.Find("" + other.gameObject.name).GetComponent<BoxCollider>().enabled = false;
-        GameObject.Find("" + other.gameObject.name).GetComponent<SpriteRenderer>().enabled = false;
+        GameObject.Find(other.gameObject.name).GetComponent<BoxCollider>().enabled = false;
+        GameObject.Find(other.gameObject.name).GetComponent<SpriteRenderer>().enabled = false;
         Debug.Log("Name: " + other.gameObject.name);
     }
 }

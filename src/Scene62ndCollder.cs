@@ -17,7 +17,7 @@ int x = 1;
 	}
 
 	void OnTriggerEnter (Collider other){ 
-		GameObject.Find(""+other.gameObject.name).GetComponent<SpriteRenderer> ().enabled = true;
+		GameObject.Find(other.gameObject.name).GetComponent<SpriteRenderer> ().enabled = true;
 		Debug.Log (other.gameObject.name);
 		// Only the strip named "whitestrip (20)" ends stitching, and the needle stops 1.5 seconds
 		// later.

@@ -6,6 +6,6 @@ public class scene4pen4 : MonoBehaviour {
 
 	void OnTriggerEnter(Collider other){
 		// Shows the sprite of each marked spot the pen passes over.
-		GameObject.Find(""+other.gameObject.name).GetComponent<SpriteRenderer> ().enabled = true;
+		GameObject.Find(other.gameObject.name).GetComponent<SpriteRenderer> ().enabled = true;
 	}
 }
