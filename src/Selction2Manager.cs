@@ -53,8 +53,6 @@ public class Selction2Manager : MonoBehaviour
 	private void Start()
 	{
 		
-		// DorbeVan and its members are used as they stand; this only asks for a bottom-centre
-		// banner.
 		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BOTTOM_CENTER);
 		GameObject.Find("part_thrd (1)").GetComponent<ParticleSystem>().Play();
 		xArrowPlay();
