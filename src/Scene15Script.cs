@@ -104,7 +104,7 @@ public class Scene15Script : MonoBehaviour
         robo2.GetComponent<Animator>().enabled = true;
 
 
-        StartCoroutine(Toot2iwaiting());
+        StartCoroutine(Tooti2waiting());
     }
 
     public void powerOn()
@@ -239,7 +239,7 @@ public class Scene15Script : MonoBehaviour
     /// <summary>
     /// Unlike Tootiwaiting, this leaves robo2 active.
     /// </summary>
-    IEnumerator Toot2iwaiting()
+    IEnumerator Tooti2waiting()
     {
         yield return new WaitForSeconds(1.5f);
         iTween.MoveTo(GameObject.Find("DemiSprite (1)"), iTween.Hash("position", new Vector3(3.77f, -0.45f, 0), "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));

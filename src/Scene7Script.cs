@@ -89,7 +89,7 @@ public class Scene7Script : MonoBehaviour
         robogestureOff();
         GameObject.Find("click - button").GetComponent<AudioSource>().Play();
         robo2.GetComponent<Animator>().enabled = true;
-        StartCoroutine(Toot2iwaiting());
+        StartCoroutine(Tooti2waiting());
 
     }
 
@@ -193,7 +193,7 @@ public class Scene7Script : MonoBehaviour
         robo1.SetActive(false);
         robo2.SetActive(true);
     }
-    IEnumerator Toot2iwaiting()
+    IEnumerator Tooti2waiting()
     {
         GameObject.Find("part_thrd (1)").GetComponent<ParticleSystem>().Play();
         yield return new WaitForSeconds(1.5f);

@@ -154,7 +154,7 @@ public class scene8Script : MonoBehaviour
     {
         GameObject.Find("click - button").GetComponent<AudioSource>().Play();
         GameObject.Find("hit 1 (1)").GetComponent<ParticleSystem>().Play();
-        // The power-on button is disabled on each press and turned back on by ahmwait after a
+        // The power-on button is disabled on each press and turned back on by waiting after a
         // powerOff.
         GameObject.Find("Power-On-Button").GetComponent<tk2dButton>().enabled = false;
         if (counter == 1)
@@ -191,7 +191,7 @@ public class scene8Script : MonoBehaviour
             Debug.Log("off1");
             BallsOn();
             OffBtn.GetComponent<SpriteRenderer>().enabled = false; OffBtn.GetComponent<tk2dButton>().enabled = false; OnBtn.GetComponent<SpriteRenderer>().enabled = true;
-            StartCoroutine(ahmwait());
+            StartCoroutine(waiting());
             // Lines slides to 6.27 in the first round and to 14.53 in the second.
             iTween.MoveTo(Lines, iTween.Hash("position", new Vector3(6.27f, -1.26f, 0), "time", 2f, "easetype", "linear", "islocal", true));
 
@@ -202,13 +202,13 @@ public class scene8Script : MonoBehaviour
             BallsOn();
             OffBtn.GetComponent<SpriteRenderer>().enabled = false;
             OffBtn.GetComponent<tk2dButton>().enabled = false;
-            StartCoroutine(ahmwait());
+            StartCoroutine(waiting());
             OnBtn.GetComponent<SpriteRenderer>().enabled = true;
             iTween.MoveTo(Lines, iTween.Hash("position", new Vector3(14.53f, -1.26f, 0), "time", 2f, "easetype", "linear", "islocal", true));
 
         }
     }
-    IEnumerator ahmwait()
+    IEnumerator waiting()
     {
         // The 1.5 second delay keeps the on button unusable while Lines is still moving.
         yield return new WaitForSeconds(1.5f);

@@ -90,7 +90,7 @@ public class scene9Script : MonoBehaviour
         GameObject.Find("hit 1 (4)").GetComponent<ParticleSystem>().Play();
         robo2.GetComponent<Animator>().enabled = true;
         GameObject.Find("Circle-handle2").GetComponent<BoxCollider>().enabled = false;
-        StartCoroutine(Toot2iwaiting());
+        StartCoroutine(Tooti2waiting());
     }
     public void powerOn()
     {
@@ -194,7 +194,7 @@ public class scene9Script : MonoBehaviour
         ball1.GetComponent<SpriteRenderer>().enabled = true;
         gestureOn();
     }
-    IEnumerator Toot2iwaiting()
+    IEnumerator Tooti2waiting()
     {
         yield return new WaitForSeconds(.2f);
         toti2.GetComponent<SpriteRenderer>().enabled = false;
