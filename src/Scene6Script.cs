@@ -9,13 +9,13 @@ using UnityEngine.SceneManagement;
 public class Scene6Script : MonoBehaviour
 {
     private int x;
-    int i = 1;
+    int piece = 1;
 
 
     void Start()
     {
-        // Piece 1 is brought in here because OnTriggerEnter only brings in piece i+1 after a hit,
-        // so nothing else would present the first piece.
+        // Piece 1 is brought in here because OnTriggerEnter only brings in the next piece after a
+        // hit, so nothing else would present the first piece.
         iTween.MoveTo(GameObject.Find("1 (1)"), iTween.Hash("position", new Vector3(4.59f, 1f, 0), "time", 1f, "easetype", "linear", "islocal", true));
         GameObject.Find("1 (1)").GetComponent<BoxCollider>().enabled = true;
         StartCoroutine(gestart());
@@ -44,28 +44,28 @@ public class Scene6Script : MonoBehaviour
     {
         gestureOff();
         GameObject.Find("click - button").GetComponent<AudioSource>().Play();
-        Debug.Log(i + " (1)");
+        Debug.Log(piece + " (1)");
 
        
         GameObject.Find("Gud").GetComponent<ParticleSystem>().Play() ;
-        // Shows placed piece i and hides its counterpart. Disabling the counterpart's collider
+        // Shows the placed piece and hides its counterpart. Disabling the counterpart's collider
         // keeps one piece from being counted twice.
-        GameObject.Find("" + i).GetComponent<SpriteRenderer>().enabled = true;
-        GameObject.Find("" + i + " (1)").GetComponent<SpriteRenderer>().enabled = false;
-        GameObject.Find("" + i + " (1)").GetComponent<BoxCollider>().enabled = false;
+        GameObject.Find("" + piece).GetComponent<SpriteRenderer>().enabled = true;
+        GameObject.Find("" + piece + " (1)").GetComponent<SpriteRenderer>().enabled = false;
+        GameObject.Find("" + piece + " (1)").GetComponent<BoxCollider>().enabled = false;
 
-        i++;
-        // i runs from 1 to 17. With i = 16 the increment gives 17, so this branch is skipped and
-        // the completion branch runs instead.
-        if (i <= 16)
+        piece++;
+        // piece runs from 1 to 17. With piece = 16 the increment gives 17, so this branch is skipped
+        // and the completion branch runs instead.
+        if (piece <= 16)
         {
 
-            iTween.MoveTo(GameObject.Find("" + i + " (1)"), iTween.Hash("position", new Vector3(4.59f, 1f, 0), "time", 1f, "easetype", "linear", "islocal", true));
-            GameObject.Find("" + i + " (1)").GetComponent<BoxCollider>().enabled = true;
+            iTween.MoveTo(GameObject.Find("" + piece + " (1)"), iTween.Hash("position", new Vector3(4.59f, 1f, 0), "time", 1f, "easetype", "linear", "islocal", true));
+            GameObject.Find("" + piece + " (1)").GetComponent<BoxCollider>().enabled = true;
             gestureOn();
 
         }
-        if (i >= 17)
+        if (piece >= 17)
         {
             GameObject.Find("Ball-Complete").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("Ball-Light-color").GetComponent<SpriteRenderer>().enabled = false;
