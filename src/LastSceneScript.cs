@@ -12,11 +12,11 @@ public class LastSceneScript : MonoBehaviour
 	/// <summary>
 	/// True means the next tap kicks the right ball, false the left; each tap flips it.
 	/// </summary>
-	bool flag = false;
+	bool kickRight = false;
 	void Start() 
 	{
 		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.TOP_LEFT);
-		flag = true;
+		kickRight = true;
 	}
 	void Update() 
 	{
@@ -24,7 +24,7 @@ public class LastSceneScript : MonoBehaviour
 	}
 	void ClickOnFootBall()
 	{
-		if(flag==true)
+		if(kickRight==true)
 		{
 			MainBall.GetComponent<SpriteRenderer> ().enabled = false;
 			leftBall.GetComponent<SpriteRenderer> ().enabled = false;
@@ -32,16 +32,16 @@ public class LastSceneScript : MonoBehaviour
 			// The negative Y scale flips the sprite upside down during the kick, and the reset
 			// restores 1,1,1.
 			rightBall.GetComponent<Transform>().localScale = new Vector3(0.75f,-0.75f,0.75f);
-			flag = false;
+			kickRight = false;
 			StartCoroutine (resetBall1 ());
 		}
-		else if(flag==false)
+		else if(kickRight==false)
 		{  
 			rightBall.GetComponent<SpriteRenderer> ().enabled = false;
 			MainBall.GetComponent<SpriteRenderer> ().enabled = false;
 			iTween.MoveTo(leftBall,iTween.Hash ("position", new Vector3 (-2.49f, -1,0), "time",0.2f,"easetype" , iTween.EaseType.linear,"islocal",true));
 			leftBall.GetComponent<Transform>().localScale = new Vector3(0.75f,-0.75f,0.75f);
-			flag = true;
+			kickRight = true;
 			StartCoroutine (resetBall2 ());
 		}
 	}
